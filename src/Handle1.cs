@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Handle1 : HandleBase
+{
+
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Handle3 : HandleBase
+{
+
+}

@@ -1,0 +1,52 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public interface Money
+{
+    void setCombined();
+
+}
+
+/// <summary>
+/// Merges two touching money stacks into one stack holding their sum.
+/// </summary>
+public class MergeStacks : MonoBehaviour, Money
+{
+
+    bool isCombined = false;
+
+
+    void Money.setCombined()
+    {
+        isCombined = true;
+    }
+
+    void OnCollisionEnter(Collision col)
+    {
+        // Both stacks get the collision, so the first one marks the other as combined to stop a
+        // second merge and a double payout.
+        if (!isCombined)
+        {
+
+
+            if (col.gameObject.name.StartsWith("Money"))
+            {
+                Text amountToPay = col.gameObject.GetComponentInChildren<Text>();
+                Text AmountLeft = gameObject.GetComponentInChildren<Text>();
+                // For example, stacks of 10 and 25 become a single stack of 35 placed where this
+                // one was.
+                float price = float.Parse(AmountLeft.text) + float.Parse(amountToPay.text);
+
+                GameObject money = GameObject.Instantiate(GameObject.Find("Money"));
+                Text moneyText = money.GetComponentInChildren<Text>();
+                moneyText.text = price.ToString();
+                money.transform.position = this.gameObject.transform.position;
+                Money combo = col.gameObject.GetComponent<Money>();
+                combo.setCombined();
+                Destroy(col.gameObject);
+                Destroy(this.gameObject);
+            }
+
+        }
+    }
+}
