@@ -1,0 +1,30 @@
+using UnityEngine;
+using Xunit;
+
+public class BuyTests : LevelTest
+{
+    [Fact]
+    public void A_stack_worth_the_cost_buys_iron_and_gets_its_change()
+    {
+        GameObject stack = Level.Stack(20, new Vector3(0, 0, 5));
+        Engine.Collide(level.ironCounter, stack);
+
+        Vector3 counter = level.ironCounter.transform.position;
+        AssertAt(counter + new Vector3(0, 0, 1), Assert.Single(Level.Named("Iron(Clone)")));
+        GameObject change = Assert.Single(Level.Named("Money(Clone)"));
+        Assert.Equal(20 - level.ironCounter.GetComponent<IronBuy>().cost, Level.Amount(change));
+        AssertAt(counter + new Vector3(0, 1, 1), change);
+        Assert.False(stack);
+    }
+
+    [Fact]
+    public void A_smaller_stack_stays_and_buys_nothing()
+    {
+        GameObject stack = Level.Stack(3, new Vector3(0, 0, 5));
+        Engine.Collide(level.ironCounter, stack);
+
+        Assert.True(stack);
+        Assert.Same(stack, Assert.Single(Level.Named("Money(Clone)")));
+        Assert.Empty(Level.Named("Iron(Clone)"));
+    }
+}
