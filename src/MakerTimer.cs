@@ -47,7 +47,7 @@ public class MakerTimer : MonoBehaviour
                 // this same component.
                 secondsToBeCounted = 0;
                 secondsPast = 0;
-                toBeBuilt(); toBeBuilt = null;
+                System.Action b = toBeBuilt; toBeBuilt = null; b();
                 fullBar.uvRect = new Rect(new Vector2(0, 0), new Vector2(0, 1));
             }
         }
