@@ -15,9 +15,10 @@ namespace UnityEngine
         /// <summary>False for null and for a destroyed object, as the engine's test is.</summary>
         public static implicit operator bool(Object obj) => obj is not null && !obj.destroyed;
 
+        /// <summary>The object goes at the end of the current frame or collision, as in the engine.</summary>
         public static void Destroy(Object obj)
         {
-            if (obj) obj.Remove();
+            if (obj) Engine.doomed.Add(obj);
         }
 
         internal virtual void Remove() => destroyed = true;
