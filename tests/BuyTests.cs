@@ -10,10 +10,10 @@ public class BuyTests : LevelTest
         Engine.Collide(level.ironCounter, stack);
 
         Vector3 counter = level.ironCounter.transform.position;
-        AssertAt(counter + new Vector3(0, 0, 1), Assert.Single(Level.Named("Iron(Clone)")));
+        AssertNear(counter + new Vector3(0, 0, 1), Assert.Single(Level.Named("Iron(Clone)")).transform.position);
         GameObject change = Assert.Single(Level.Named("Money(Clone)"));
         Assert.Equal(20 - level.ironCounter.GetComponent<IronBuy>().cost, Level.Amount(change));
-        AssertAt(counter + new Vector3(0, 1, 1), change);
+        AssertNear(counter + new Vector3(0, 1, 1), change.transform.position);
         Assert.False(stack);
     }
 

@@ -16,9 +16,8 @@ public abstract class LevelTest
         Engine.Frame(1 / 60f);
     }
 
-    protected static void AssertAt(Vector3 expected, GameObject o)
+    protected static void AssertNear(Vector3 expected, Vector3 actual)
     {
-        Vector3 actual = o.transform.position;
         Assert.Equal(expected.x, actual.x, 3);
         Assert.Equal(expected.y, actual.y, 3);
         Assert.Equal(expected.z, actual.z, 3);
