@@ -111,6 +111,9 @@ public class Level
         return stack;
     }
 
+    /// <summary>What the objective board shows in its "Handle", "Stock" or "Barrel" slot.</summary>
+    public string Slot(string name) => board.transform.Find(name).GetComponent<Text>().text;
+
     public static float Amount(GameObject stack) => float.Parse(stack.GetComponentInChildren<Text>().text);
 
     public static GameObject[] Named(string name) => Engine.Objects.Where(o => o.name == name).ToArray();

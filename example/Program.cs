@@ -52,6 +52,5 @@ Board("The objective board at the end");
 
 void Board(string when)
 {
-    string Slot(string name) => level.board.transform.Find(name).GetComponent<Text>().text;
-    Console.WriteLine($"{when}: handle {Slot("Handle")}, stock {Slot("Stock")}, barrel {Slot("Barrel")}");
+    Console.WriteLine($"{when}: handle {level.Slot("Handle")}, stock {level.Slot("Stock")}, barrel {level.Slot("Barrel")}");
 }

@@ -1,18 +1,15 @@
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class ObjectiveTests : LevelTest
 {
-    string Slot(string name) => level.board.transform.Find(name).GetComponent<Text>().text;
-
     ObjectiveHandler Board => level.board.GetComponent<ObjectiveHandler>();
 
     [Fact]
     public void With_nothing_sold_the_board_asks_for_an_iron_handle_alone()
     {
-        Assert.Equal(("Iron", "none", "none"), (Slot("Handle"), Slot("Stock"), Slot("Barrel")));
+        Assert.Equal(("Iron", "none", "none"), (level.Slot("Handle"), level.Slot("Stock"), level.Slot("Barrel")));
     }
 
     [Fact]
@@ -25,9 +22,9 @@ public class ObjectiveTests : LevelTest
         for (int i = 0; i < 300; i++)
         {
             Board.nextObjective();
-            handles.Add(Slot("Handle"));
-            stocks.Add(Slot("Stock"));
-            barrels.Add(Slot("Barrel"));
+            handles.Add(level.Slot("Handle"));
+            stocks.Add(level.Slot("Stock"));
+            barrels.Add(level.Slot("Barrel"));
         }
 
         var materials = new HashSet<string> { "Iron", "Steel", "Admantium" };
