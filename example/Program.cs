@@ -16,7 +16,7 @@ Console.WriteLine($"Walked to the counters: the Body stands at {level.body.trans
 Vector3 eye = level.camera.transform.position;
 GameObject stack = Level.Stack(20, eye + new Vector3(0, 0, 2));
 Input.Hold(KeyCode.Mouse1);
-Level.Play(0.1f);
+Level.Play(1 / 30f);
 Console.WriteLine($"Grabbed a stack of {Level.Amount(stack)}: it floats at {stack.transform.position}, gravity {stack.GetComponent<Rigidbody>().useGravity}");
 Input.Release(KeyCode.Mouse1);
 Level.Play(1 / 60f);

@@ -20,10 +20,11 @@ public class IronBuy : MonoBehaviour
     /// <summary>
     /// Only objects whose name starts with "Money" can pay; the amount is read from the stack's
     /// child Text, so that text must parse as a float or Parse throws.
+    /// The "Money" template itself, which change is copied from, never pays.
     /// </summary>
     void OnCollisionEnter(Collision col)
     {
-        if (col.gameObject.name.StartsWith("Money"))
+        if (col.gameObject.name.StartsWith("Money") && col.gameObject != GameObject.Find("Money"))
         {
             Text amountToPay = col.gameObject.GetComponentInChildren<Text>();
             float price = float.Parse(amountToPay.text);

@@ -29,7 +29,9 @@ public class MergeStacks : MonoBehaviour, Money
         {
 
 
-            if (col.gameObject.name.StartsWith("Money"))
+            // The "Money" template, which the new stack is copied from, merges with nothing.
+            GameObject template = GameObject.Find("Money");
+            if (col.gameObject.name.StartsWith("Money") && col.gameObject != template && gameObject != template)
             {
                 Text amountToPay = col.gameObject.GetComponentInChildren<Text>();
                 Text AmountLeft = gameObject.GetComponentInChildren<Text>();

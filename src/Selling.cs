@@ -31,6 +31,8 @@ public class Selling : MonoBehaviour
 
     void OnCollisionEnter(Collision col)
     {
+        // The "Money" template that every payout copies is left alone, so that it is never destroyed.
+        if (col.gameObject == GameObject.Find("Money")) return;
         float priceToPay = 0;
         if (col.gameObject.GetComponent<SellableInterface>() != null)
         {
@@ -58,7 +60,7 @@ public class Selling : MonoBehaviour
             moneyText.text = priceToPay.ToString();
             money.transform.position = this.gameObject.transform.position + new Vector3(1, 1, 0);
         }
-        // Anything that touches the seller is destroyed, even objects that pay nothing.
+        // Anything else that touches the seller is destroyed, even objects that pay nothing.
         Destroy(col.gameObject);
     }
 }

@@ -50,9 +50,9 @@ public class holdObject : MonoBehaviour
         else if (lastObjectTaken)
         {
             Vector3 wespeWorldPos = cam.transform.position + cam.transform.TransformDirection(new Vector3(0, 0, 3));
-            // Lerps from the hold point toward the current position; with smoothness 0.02 the
+            // Lerps from the current position toward the hold point; with smoothness 0.02 the
             // factor is 50 * deltaTime, e.g. 0.83 at 60 fps.
-            lastObjectTaken.transform.position = Vector3.Lerp(wespeWorldPos, lastObjectTaken.transform.position, 1 / smoothness * Time.deltaTime);
+            lastObjectTaken.transform.position = Vector3.Lerp(lastObjectTaken.transform.position, wespeWorldPos, 1 / smoothness * Time.deltaTime);
         }
 
     }

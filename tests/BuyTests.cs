@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class BuyTests : LevelTest
@@ -25,6 +26,16 @@ public class BuyTests : LevelTest
 
         Assert.True(stack);
         Assert.Same(stack, Assert.Single(Level.Named("Money(Clone)")));
+        Assert.Empty(Level.Named("Iron(Clone)"));
+    }
+
+    [Fact]
+    public void The_money_template_buys_nothing_whatever_it_holds()
+    {
+        GameObject template = GameObject.Find("Money");
+        template.GetComponentInChildren<Text>().text = "10";
+        Engine.Collide(level.ironCounter, template);
+        Assert.True(template);
         Assert.Empty(Level.Named("Iron(Clone)"));
     }
 }

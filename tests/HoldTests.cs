@@ -34,4 +34,15 @@ public class HoldTests : LevelTest
         Assert.True(iron.GetComponent<Rigidbody>().useGravity);
         AssertNear(at, iron.transform.position);
     }
+
+    [Fact]
+    public void At_30_fps_a_held_body_is_still_drawn_to_3_ahead()
+    {
+        Vector3 eye = level.camera.transform.position;
+        GameObject iron = Level.Make("Iron", eye + new Vector3(0, 0, 2));
+        Input.Hold(KeyCode.Mouse1);
+        Engine.Frame(1 / 30f);
+        Engine.Frame(1 / 30f);
+        AssertNear(eye + new Vector3(0, 0, 3), iron.transform.position);
+    }
 }

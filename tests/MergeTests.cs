@@ -15,4 +15,13 @@ public class MergeTests : LevelTest
         Assert.False(first);
         Assert.False(second);
     }
+
+    [Fact]
+    public void The_money_template_merges_with_no_stack()
+    {
+        GameObject template = GameObject.Find("Money"), stack = Level.Stack(10, new Vector3(100, 0, 1));
+        Engine.Collide(stack, template);
+        Assert.True(template);
+        Assert.Same(stack, Assert.Single(Level.Named("Money(Clone)")));
+    }
 }

@@ -43,4 +43,13 @@ public class SellingTests : LevelTest
         Assert.Null(Sell(new GameObject("Crate")));
         Assert.Equal(0, Selling.totalSoldFor);
     }
+
+    [Fact]
+    public void The_money_template_is_left_alone_so_later_payouts_still_work()
+    {
+        GameObject template = GameObject.Find("Money");
+        Engine.Collide(level.seller, template);
+        Assert.True(template);
+        Assert.Equal(3, Level.Amount(Sell(level.rock)));
+    }
 }
