@@ -13,12 +13,12 @@ public class HoldTests : LevelTest
         Engine.Frame(1 / 60f);
         Assert.False(body.useGravity);
 
-        Level.Play(0.1f);
+        Engine.Frame(1 / 60f);
         Assert.InRange(iron.transform.position.z - eye.z, 2.5f, 3);
         Input.Release(KeyCode.Mouse1);
         Engine.Frame(1 / 60f);
         Assert.True(body.useGravity);
-        Assert.True(body.velocity.z > 0);
+        Assert.True(body.velocity.z > 0.5f);
         Assert.Equal(0, body.velocity.x, 3);
         Assert.Equal(0, body.velocity.y, 3);
     }
