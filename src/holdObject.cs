@@ -29,9 +29,7 @@ public class holdObject : MonoBehaviour
         RaycastHit hit;
         if (Physics.Raycast(r, out hit, 5) && hit.transform.gameObject.GetComponent<Rigidbody>() && Input.GetMouseButtonDown(1) && !lastObjectTaken)
         {
-            GameObject objecttouched = hit.transform.gameObject;
-
-            lastObjectTaken = objecttouched;
+            lastObjectTaken = hit.transform.gameObject;
 
             // Setting kinematic on then off is meant to clear the body's current motion before it
             // is held.
@@ -49,10 +47,10 @@ public class holdObject : MonoBehaviour
         }
         else if (lastObjectTaken)
         {
-            Vector3 wespeWorldPos = cam.transform.position + cam.transform.TransformDirection(new Vector3(0, 0, 3));
+            Vector3 holdPoint = cam.transform.position + cam.transform.TransformDirection(new Vector3(0, 0, 3));
             // Lerps from the current position toward the hold point; with smoothness 0.02 the
             // factor is 50 * deltaTime, e.g. 0.83 at 60 fps.
-            lastObjectTaken.transform.position = Vector3.Lerp(lastObjectTaken.transform.position, wespeWorldPos, 1 / smoothness * Time.deltaTime);
+            lastObjectTaken.transform.position = Vector3.Lerp(lastObjectTaken.transform.position, holdPoint, 1 / smoothness * Time.deltaTime);
         }
 
     }
