@@ -40,7 +40,7 @@ public class Selling : MonoBehaviour
             if (objHandle.matches(col.gameObject))
             {
                 // A match pays 40% extra and moves on to the next objective.
-                priceToPay *= (float)1.4;
+                priceToPay *= 1.4f;
                 objHandle.nextObjective();
             }
             // Only sold goods add to the total; money dropped here is just handed back as a new
@@ -50,8 +50,8 @@ public class Selling : MonoBehaviour
         }
         else if (col.gameObject.name.StartsWith("Money"))
         {
-            Text Text = col.gameObject.GetComponentInChildren<Text>();
-            priceToPay = (float.Parse(Text.text));
+            Text amountText = col.gameObject.GetComponentInChildren<Text>();
+            priceToPay = float.Parse(amountText.text);
         }
         if (priceToPay > 0)
         {
