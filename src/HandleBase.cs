@@ -32,8 +32,7 @@ public abstract class HandleBase : PartInterface, SellableInterface
         {
             // The player's hands are freed first so that holdObject does not keep moving the part
             // after it is attached.
-            holdObject temp = GameObject.Find("Body").GetComponentInChildren<holdObject>();
-            temp.emptyHands();
+            GameObject.Find("Body").GetComponentInChildren<holdObject>().emptyHands();
 
             if (p.getPart() == Part.Barrel)
             {
