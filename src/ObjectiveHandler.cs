@@ -46,8 +46,8 @@ public class ObjectiveHandler : MonoBehaviour
     void newObjective()
     {
         float totalSold = Selling.totalSoldFor;
-        System.Collections.ArrayList possibleResources = new System.Collections.ArrayList();
-        System.Collections.ArrayList possiblePart = new System.Collections.ArrayList();
+        ArrayList possibleResources = new ArrayList();
+        ArrayList possiblePart = new ArrayList();
         possibleResources.Add(InGameResource.Iron);
         possiblePart.Add(Part.Handle);
 
@@ -98,16 +98,12 @@ public class ObjectiveHandler : MonoBehaviour
     {
         if (weaponSold.GetComponentInChildren<HandleBase>() != null)
         {
-            bool matchesHandle = false;
-            bool matchesStock = false;
-            bool matchesBarrel = false;
-            HandleBase handleCheck = weaponSold.GetComponentInChildren<HandleBase>();
             StockBase stockCheck = weaponSold.GetComponentInChildren<StockBase>();
             BarrelBase barrelCheck = weaponSold.GetComponentInChildren<BarrelBase>();
 
-            matchesHandle = weaponSold.GetComponentInChildren<HandleBase>().getResource() == handle;
-            matchesStock = stockCheck != null ? stock == stockCheck.getResource() : stock == InGameResource.NA;
-            matchesBarrel = barrelCheck != null ? barrel == barrelCheck.getResource() : barrel == InGameResource.NA;
+            bool matchesHandle = weaponSold.GetComponentInChildren<HandleBase>().getResource() == handle;
+            bool matchesStock = stockCheck != null ? stock == stockCheck.getResource() : stock == InGameResource.NA;
+            bool matchesBarrel = barrelCheck != null ? barrel == barrelCheck.getResource() : barrel == InGameResource.NA;
 
             return matchesBarrel && matchesStock && matchesHandle;
         }
