@@ -33,15 +33,15 @@ public class MergeStacks : MonoBehaviour, Money
             GameObject template = GameObject.Find("Money");
             if (col.gameObject.name.StartsWith("Money") && col.gameObject != template && gameObject != template)
             {
-                Text amountToPay = col.gameObject.GetComponentInChildren<Text>();
-                Text AmountLeft = gameObject.GetComponentInChildren<Text>();
+                Text otherAmount = col.gameObject.GetComponentInChildren<Text>();
+                Text ownAmount = gameObject.GetComponentInChildren<Text>();
                 // For example, stacks of 10 and 25 become a single stack of 35 placed where this
                 // one was.
-                float price = float.Parse(AmountLeft.text) + float.Parse(amountToPay.text);
+                float sum = float.Parse(ownAmount.text) + float.Parse(otherAmount.text);
 
                 GameObject money = GameObject.Instantiate(GameObject.Find("Money"));
                 Text moneyText = money.GetComponentInChildren<Text>();
-                moneyText.text = price.ToString();
+                moneyText.text = sum.ToString();
                 money.transform.position = this.gameObject.transform.position;
                 Money combo = col.gameObject.GetComponent<Money>();
                 combo.setCombined();
