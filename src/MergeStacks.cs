@@ -39,7 +39,7 @@ public class MergeStacks : MonoBehaviour, Money
                 // one was.
                 float sum = float.Parse(ownAmount.text) + float.Parse(otherAmount.text);
 
-                GameObject money = GameObject.Instantiate(GameObject.Find("Money"));
+                GameObject money = GameObject.Instantiate(template);
                 Text moneyText = money.GetComponentInChildren<Text>();
                 moneyText.text = sum.ToString();
                 money.transform.position = this.gameObject.transform.position;
